@@ -12,5 +12,14 @@ public class GameLoop : MonoBehaviour {
 	void Awake()
 	{
 		Instance = this;
+		_Tutorial = PlayerPrefs.GetInt("_FirstRun4") == 1 ? -1 : 0;
+	}
+
+	void Update()
+	{
+		if(_Tutorial >= 0 && Input.GetMouseButtonDown(0))
+		{
+			_Tutorial = _Tutorial < 4 ? _Tutorial + 1 : 9;
+		}
 	}
 }
