@@ -27,7 +27,7 @@ public class Program {
 			{
 				Console.WriteLine("Tuto points at " + tuto.transform.position);
 			}
-			scripts.FindAll(s => s.gameObject.activeSelf).ForEach(s => s.Send("OnGUI"));
+			SendToActive("OnGUI");
 		}
 		while(Input.click = Console.ReadLine() != null);
 		Console.WriteLine("LetStart shown: " + letStart.activeSelf);
@@ -49,13 +49,19 @@ public class Program {
 		return s;
 	}
 
-	// a frame at 60 a second: Invoke's timers, then Update on each script whose object is active
+	// as Unity, only scripts whose object is active get Update and OnGUI
+	static void SendToActive(string message)
+	{
+		scripts.FindAll(s => s.gameObject.activeSelf).ForEach(s => s.Send(message));
+	}
+
+	// a frame at 60 a second: Invoke's timers, then Update
 	static void Frames(int count)
 	{
 		for(int i = 0; i < count; i++)
 		{
 			MonoBehaviour.Tick(1 / 60f);
-			scripts.FindAll(s => s.gameObject.activeSelf).ForEach(s => s.Send("Update"));
+			SendToActive("Update");
 			Input.click = false;
 		}
 	}
