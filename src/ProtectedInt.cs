@@ -3,7 +3,7 @@ using UnityEngine;
 public class ProtectedInt : MonoBehaviour {
 	
 
-	public static int rad = 10 ;
+	public static int offset = 10 ;
 
 	int myInt;
 	
@@ -19,23 +19,23 @@ public class ProtectedInt : MonoBehaviour {
 	{
 		
 		myInt = 0;
-		myIntEx = rad;
+		myIntEx = offset;
 		
 		
 	}
 	public ProtectedInt(int c)
 	{
 		myInt  = c;
-		myIntEx = c + rad;
+		myIntEx = c + offset;
 		
 		
 	}
 	public void Set(int c)
 	{
-		if(myInt == myIntEx-rad)
+		if(myInt == myIntEx-offset)
 		{
 			myInt = c;
-			myIntEx = c + rad;
+			myIntEx = c + offset;
 			
 		}
 		else
@@ -48,7 +48,7 @@ public class ProtectedInt : MonoBehaviour {
 	
 	public bool CheckHack()
 	{
-		if(myInt == myIntEx-rad)	
+		if(myInt == myIntEx-offset)	
 		{
 			
 			return true;
@@ -59,7 +59,7 @@ public class ProtectedInt : MonoBehaviour {
 	
 	public bool CheckHack(int a,int aEX)
 	{
-		if(a == aEX-rad)	
+		if(a == aEX-offset)	
 		{
 			
 			return true;
@@ -79,7 +79,7 @@ public class ProtectedInt : MonoBehaviour {
 	
 	public int GetEx()
 	{
-		return myIntEx-rad;
+		return myIntEx-offset;
 	}
 	
 	
@@ -99,13 +99,13 @@ public class ProtectedInt : MonoBehaviour {
 	public void Mul(int c)
 	{
 		myInt = myInt * c;
-		myIntEx = (myIntEx-rad) * c + rad;
+		myIntEx = (myIntEx-offset) * c + offset;
 		
 	}
 	public void Div(int c)
 	{
 		myInt = myInt / c;
-		myIntEx = (myIntEx-rad) / c + rad;
+		myIntEx = (myIntEx-offset) / c + offset;
 		
 	}
 	
