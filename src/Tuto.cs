@@ -86,7 +86,7 @@ public class Tuto : MonoBehaviour {
 		}
 		else if(GameLoop._Tutorial == 2)
 		{
-			_GameObjectpage.transform.position = new Vector3(0,0,0);
+			_GameObjectpage.transform.position = Vector3.zero;
 			_GameObjectTuto.transform.position = Sp1.transform.position;
 			
 			screenPosition = Camera.main.WorldToScreenPoint(transform.position);
@@ -97,7 +97,7 @@ public class Tuto : MonoBehaviour {
 		}
 		else if(GameLoop._Tutorial == 3)
 		{
-			_GameObjectpage.transform.position = new Vector3(0,0,0);
+			_GameObjectpage.transform.position = Vector3.zero;
 			_GameObjectTuto.transform.position = Sp2.transform.position;
 			
 			screenPosition = Camera.main.WorldToScreenPoint(transform.position);
@@ -110,7 +110,7 @@ public class Tuto : MonoBehaviour {
 		{
 			
 			
-			_GameObjectpage.transform.position = new Vector3(0,0,0);
+			_GameObjectpage.transform.position = Vector3.zero;
 			_GameObjectTuto.transform.position = GameLoop.Instance.ClassNums[5]._Position;
 			
 			screenPosition = Camera.main.WorldToScreenPoint(transform.position);
